@@ -45,18 +45,20 @@ public static class ListMetaFieldExtensions
     }
 
     /// <summary>
-    /// Passes empty display texts, so the display text of an existing field is left as it is.
+    /// Passes empty display texts, so the display text of an existing field is left as it is, and
+    /// passes the existing field's type, or Text for a new field.
     /// </summary>
-    public static void SetMetaFieldValue(this List<MetaField>? metaFields, string fieldName, string? fieldValue)
+    public static List<MetaField> SetMetaFieldValue(this List<MetaField>? metaFields, string fieldName, string? fieldValue)
     {
-        SetMetaFieldValue(metaFields, fieldName, fieldValue, string.Empty, MetafieldTypeEnum.Text);
+        return SetMetaFieldValue(metaFields, fieldName, fieldValue, string.Empty, metaFields?.FirstOrDefault(x => x.FieldName == fieldName)?.FieldType ?? MetafieldTypeEnum.Text);
     }
 
     /// <summary>
     /// Matching is case-sensitive here. A field differing only by case is added as a new entry,
-    /// which the case-insensitive readers above may not return.
+    /// which the case-insensitive readers above may not return. Returns the list, a new one when
+    /// the given list is null.
     /// </summary>
-    public static void SetMetaFieldValue(this List<MetaField>? metaFields, string fieldName, string? fieldValue, string? fieldValueTexts, MetafieldTypeEnum metaFieldType)
+    public static List<MetaField> SetMetaFieldValue(this List<MetaField>? metaFields, string fieldName, string? fieldValue, string? fieldValueTexts, MetafieldTypeEnum metaFieldType)
     {
         if (metaFields == null)
             metaFields = new List<MetaField>();
@@ -66,7 +68,7 @@ public static class ListMetaFieldExtensions
         if (metaField == null)
         {
             metaFields.Add(new MetaField { FieldName = fieldName, FieldValues = fieldValue, FieldValueTexts = fieldValueTexts,FieldType = metaFieldType});
-            return;
+            return metaFields;
         }
         // The type is always overwritten, even when the value and texts below are kept.
         metaField.FieldType = metaFieldType;
@@ -80,5 +82,6 @@ public static class ListMetaFieldExtensions
         {
             metaField.FieldValueTexts = fieldValueTexts;
         }
+        return metaFields;
     }
 }

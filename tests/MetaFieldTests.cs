@@ -22,9 +22,9 @@ namespace GALREVAN.SLibrary.Tests
         [Fact]
         public void SetMetaFieldValueAddsMissingFieldAndUpdatesExistingOne()
         {
-            var fields = new List<MetaField>();
+            List<MetaField>? fields = null;
 
-            fields.SetMetaFieldValue("245a", "Kieu");
+            fields = fields.SetMetaFieldValue("245a", "Kieu");
             fields[0].FieldType = (MetafieldTypeEnum)9;
             fields.SetMetaFieldValue("245a", "Luc Van Tien", "text", MetafieldTypeEnum.Text);
 
@@ -107,6 +107,7 @@ namespace GALREVAN.SLibrary.Tests
 
             var value = Assert.Single(new List<MetaField> { field }.ConvertToMetadataValue()!);
 
+            Assert.Null(((List<MetaField>?)null).ConvertToMetadataValue());
             Assert.Equal((field.Id, field.FieldName, field.FieldDisplayName, field.FieldSelectionValues, field.FieldType, field.FieldValues, field.FieldValueTexts, field.FieldValueType),
                 (value.Id, value.FieldName, value.FieldDisplayName, value.FieldSelectionValues, value.FieldType, value.FieldValues, value.FieldValueTexts, value.FieldValueType));
         }
@@ -114,9 +115,9 @@ namespace GALREVAN.SLibrary.Tests
         [Fact]
         public void MetadataValuesAreWrittenAndRead()
         {
-            var values = new List<MetadataValue>();
+            List<MetadataValue> values = null!;
 
-            values.SetMetadataValue("852b", "1", "Store", MetafieldTypeEnum.Text);
+            values = values.SetMetadataValue("852b", "1", "Store", MetafieldTypeEnum.Text);
 
             Assert.Equal("1", values.GetFieldValueTexts("852b"));
             Assert.Equal("Store", values.GetMetadataTextValue("852b"));

@@ -9,10 +9,13 @@ namespace GALREVAN.SLibrary.Business
     {
         /// <summary>
         /// Copies each field into a MetadataValue one by one. Fields not listed here are not
-        /// carried over.
+        /// carried over. Returns null for a null list.
         /// </summary>
         public static List<MetadataValue>? ConvertToMetadataValue(this List<MetaField>? metadataContentObj)
         {
+            if (metadataContentObj == null)
+                return null;
+
             var result = new List<MetadataValue>();
             foreach (var item in metadataContentObj)
             {
@@ -55,9 +58,9 @@ namespace GALREVAN.SLibrary.Business
         /// <summary>
         /// Same rules as SetMetaFieldValue for MetaField. A new entry is added even with a null
         /// value. An existing value or text is replaced only by a non-empty one. The type is always
-        /// replaced.
+        /// replaced. Returns the list, a new one when the given list is null.
         /// </summary>
-        public static void SetMetadataValue(this List<MetadataValue> metaFields, string fieldName, string fieldValue, string? fieldValueTexts, MetafieldTypeEnum metaFieldType)
+        public static List<MetadataValue> SetMetadataValue(this List<MetadataValue> metaFields, string fieldName, string fieldValue, string? fieldValueTexts, MetafieldTypeEnum metaFieldType)
         {
             if (metaFields == null)
                 metaFields = new List<MetadataValue>();
@@ -67,7 +70,7 @@ namespace GALREVAN.SLibrary.Business
             if (metaField == null)
             {
                 metaFields.Add(new MetadataValue { FieldName = fieldName, FieldValues = fieldValue, FieldValueTexts = fieldValueTexts, FieldType = metaFieldType });
-                return;
+                return metaFields;
             }
             metaField.FieldType = metaFieldType;
 
@@ -79,6 +82,7 @@ namespace GALREVAN.SLibrary.Business
             {
                 metaField.FieldValueTexts = fieldValueTexts;
             }
+            return metaFields;
         }
 
         /// <summary>
