@@ -35,13 +35,13 @@ public static class ListMetaFieldExtensions
         return metaField?.FieldValues;
     }
 
-    public static string? GetMetaFieldValueTexts(this List<MetaField>? metaField, string fieldName)
+    public static string? GetMetaFieldValueTexts(this List<MetaField>? metaFields, string fieldName)
     {
-        if (metaField == null)
+        if (metaFields == null)
             return null;
 
-        MetaField? metaFieldValue = metaField.FirstOrDefault(x => x.FieldName.Equals(fieldName, StringComparison.OrdinalIgnoreCase));
-        return metaFieldValue?.FieldValueTexts;
+        MetaField? metaField = metaFields.FirstOrDefault(x => x.FieldName.Equals(fieldName, StringComparison.OrdinalIgnoreCase));
+        return metaField?.FieldValueTexts;
     }
 
     /// <summary>

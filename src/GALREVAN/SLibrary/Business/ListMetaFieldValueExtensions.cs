@@ -89,9 +89,9 @@ namespace GALREVAN.SLibrary.Business
         /// Returns an empty string rather than null when the list is null or nothing matches.
         /// Callers cannot tell a missing field from an empty one.
         /// </summary>
-        public static string GetMetaFieldValue(this List<MetaField> metaField, string fieldName)
+        public static string GetMetaFieldValue(this List<MetaField> metaFields, string fieldName)
         {
-            string fieldValue = metaField?.FirstOrDefault(x => x.FieldName.Equals(fieldName))?.FieldValues ?? string.Empty;
+            string fieldValue = metaFields?.FirstOrDefault(x => x.FieldName.Equals(fieldName))?.FieldValues ?? string.Empty;
             return fieldValue;
         }
 
@@ -99,11 +99,11 @@ namespace GALREVAN.SLibrary.Business
         /// Returns true even when no field matches; fieldValue is then empty. A field with a null
         /// FieldName makes Equals throw, which is caught and reported as false.
         /// </summary>
-        public static bool TryGetMetaFieldValue(this List<MetaField> metaField, string fieldName, out string fieldValue)
+        public static bool TryGetMetaFieldValue(this List<MetaField> metaFields, string fieldName, out string fieldValue)
         {
             try
             {
-                fieldValue = metaField?.FirstOrDefault(x => x.FieldName.Equals(fieldName))?.FieldValues ?? string.Empty;
+                fieldValue = metaFields?.FirstOrDefault(x => x.FieldName.Equals(fieldName))?.FieldValues ?? string.Empty;
                 return true;
             }
             catch
