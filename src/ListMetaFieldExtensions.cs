@@ -18,8 +18,7 @@ public static class ListMetaFieldExtensions
         if (metaFields == null)
             return null;
 
-        MetaField? metaField = metaFields.FirstOrDefault(x => x.FieldName.Equals(fieldName, StringComparison.OrdinalIgnoreCase));
-        return metaField;
+        return metaFields.FirstOrDefault(x => x.FieldName.Equals(fieldName, StringComparison.OrdinalIgnoreCase));
     }
 
     /// <summary>

@@ -91,8 +91,7 @@ namespace GALREVAN.SLibrary.Business
         /// </summary>
         public static string GetMetaFieldValue(this List<MetaField> metaFields, string fieldName)
         {
-            string fieldValue = metaFields?.FirstOrDefault(x => x.FieldName.Equals(fieldName))?.FieldValues ?? string.Empty;
-            return fieldValue;
+            return metaFields?.FirstOrDefault(x => x.FieldName.Equals(fieldName))?.FieldValues ?? string.Empty;
         }
 
         /// <summary>
