@@ -41,7 +41,7 @@ namespace Example
             foreach (var code in sequence.GenerateCodes(3))
             {
                 var copy = record.BuildNodeVariant(new List<MetaField>(), code, "Reading room", "Copy " + code);
-                Console.WriteLine($"{copy.Code}: 852j={copy.MetadataContentObj!.GetMetaFieldValue(LibraryConstants.Field852j)} 852b={copy.MetadataContentObj.GetMetaFieldValue(LibraryConstants.Field852b)} " +
+                Console.WriteLine($"{copy.Code}: 852j={copy.MetadataContentObj!.GetMetaFieldValue(LibraryConstants.Field852j)} 852b={copy.MetadataContentObj!.GetMetaFieldValue(LibraryConstants.Field852b)} " +
                     $"RecordCollectionExtraId={copy.MetadataObj!.GetMetaFieldValue(LibraryConstants.RecordCollectionExtraId)} ({copy.MetadataObj.GetMetaFieldValueTexts(LibraryConstants.RecordCollectionExtraId)})");
             }
             Console.WriteLine($"Next number: {sequence.NumberNext}");
