@@ -115,7 +115,7 @@ namespace GALREVAN.SLibrary.Tests
         [Fact]
         public void MetadataValuesAreWrittenAndRead()
         {
-            List<MetadataValue> values = null!;
+            List<MetadataValue>? values = null;
 
             values = values.SetMetadataValue("852b", "1", "Store", MetafieldTypeEnum.Text);
 

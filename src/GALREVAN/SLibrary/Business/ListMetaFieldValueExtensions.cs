@@ -60,7 +60,7 @@ namespace GALREVAN.SLibrary.Business
         /// value. An existing value or text is replaced only by a non-empty one. The type is always
         /// replaced. Returns the list, a new one when the given list is null.
         /// </summary>
-        public static List<MetadataValue> SetMetadataValue(this List<MetadataValue> metaFields, string fieldName, string fieldValue, string? fieldValueTexts, MetafieldTypeEnum metaFieldType)
+        public static List<MetadataValue> SetMetadataValue(this List<MetadataValue>? metaFields, string fieldName, string fieldValue, string? fieldValueTexts, MetafieldTypeEnum metaFieldType)
         {
             if (metaFields == null)
                 metaFields = new List<MetadataValue>();
